@@ -161,3 +161,10 @@ Result = 1;
 return Result;
 }
 }
+internal class Program
+{
+internal static void Main()
+{
+Module.main();
+}
+}
