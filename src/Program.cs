@@ -24,7 +24,7 @@ command = "P";
 while (!(command == "Q"))
 {
 System.Console.Write("\nPress P-Play or Q-Quit\n");
-command = System.Console.ReadLine();
+command = System.Console.ReadLine() ?? "Q";
 switch (command)
 {
 case "P":
@@ -147,7 +147,11 @@ System.Console.Write("\nPlayer ");
 System.Console.Write(player);
 System.Console.Write(" please enter your move: eg. 5\n");
 int Result;
-if (!System.Int32.TryParse(System.Console.ReadLine(), out Result))
+string line = System.Console.ReadLine();
+// At the end of input no more moves can come, so the program ends.
+if (line == null)
+System.Environment.Exit(0);
+if (!System.Int32.TryParse(line, out Result))
 Result = -1;
 return Result;
 }

@@ -3,13 +3,13 @@ using Xunit;
 // One class only: the tests share the process's console, so they must not run in parallel.
 public class ModuleTests
 {
-// Runs the program as it starts; every input ends with a Q line at the menu, since main() reads until Q.
+// Runs the program as it starts, and fails if it has not ended within ten seconds.
 private static string Play(params string[] lines)
 {
 StringWriter output = new StringWriter();
 System.Console.SetIn(new StringReader(string.Join("\n", lines) + "\n"));
 System.Console.SetOut(output);
-Program.Main();
+Assert.True(System.Threading.Tasks.Task.Run(Program.Main).Wait(10000), "main() did not end");
 return output.ToString();
 }
 [Fact]
@@ -18,6 +18,24 @@ public void UnknownCommandIsRejectedAndQQuits()
 string output = Play("x", "Q");
 Assert.Contains("\nCommand not valid.\n\nPress P-Play or Q-Quit\n", output);
 Assert.EndsWith("Thank you for playing, see you again!", output);
+// The end of input at the menu quits as Q does.
+Assert.EndsWith("Command not valid.\n\nPress P-Play or Q-Quit\n\nThank you for playing, see you again!", Play("x"));
+}
+[Fact]
+public void EndOfInputDuringAGameEndsTheProgram()
+{
+System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("dotnet", typeof(Program).Assembly.Location);
+start.RedirectStandardInput = true;
+start.RedirectStandardOutput = true;
+System.Diagnostics.Process game = System.Diagnostics.Process.Start(start);
+System.Threading.Tasks.Task<string> output = game.StandardOutput.ReadToEndAsync();
+game.StandardInput.Write("P\n4\n");
+game.StandardInput.Close();
+bool ended = game.WaitForExit(10000);
+if (!ended)
+game.Kill();
+Assert.True(ended, "the game did not end");
+Assert.EndsWith("3 |  |X |  | 5\n   __ __ __\n6 |  |  |  | 8\n   __ __ __\n\nPlayer 2 please enter your move: eg. 5\n", output.Result);
 }
 [Fact]
 public void Player1WinsWithARowOfCrosses()
