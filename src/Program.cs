@@ -4,7 +4,6 @@ internal class Module
 internal static void main()
 {
 System.Console.Write("Welcome to the Noughts and Crosses game!\n");
-int noughtCell;
 int player2Wins;
 int move;
 int cellIndex;
@@ -12,7 +11,6 @@ int turnCount;
 int[] crosses;
 int gameOver;
 int currentPlayer;
-int crossCell;
 string command;
 int[] noughts;
 int draws;
@@ -66,11 +64,9 @@ cellIndex = 0;
 while (cellIndex < 9)
 {
 string cellText = " ";
-crossCell = crosses[cellIndex];
-if (crossCell == 1)
+if (crosses[cellIndex] == 1)
 cellText = "X";
-noughtCell = noughts[cellIndex];
-if (noughtCell == 1)
+if (noughts[cellIndex] == 1)
 cellText = "0";
 System.Console.Write(cellText);
 System.Console.Write(" |");
