@@ -57,8 +57,7 @@ noughts[move] = 1;
 else
 crosses[move] = 1;
 System.Console.Write("   __ __ __\n");
-// Each row is labelled with its first cell index on the left and its last on the right, e.g. "3 |X
-// |  |0 | 5".
+// Each row is labelled with its first cell index on the left and its last on the right, e.g. "3 |X |  |0 | 5".
 System.Console.Write("0 |");
 cellIndex = 0;
 while (cellIndex < 9)
